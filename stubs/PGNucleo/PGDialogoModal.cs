@@ -79,6 +79,8 @@ namespace PGNucleo
             form.Dock = DockStyle.Fill;
             contenido.Controls.Add(form);
             form.Show();
+            // Mono's ShowDialog disables every other open form, the hosted one included.
+            Shown += (s, e) => form.Enabled = true;
             ClientSize = new Size(Math.Max(tamano.Width, 300), tamano.Height + alto);
         }
     }
