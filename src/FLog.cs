@@ -113,6 +113,7 @@ namespace Modulo_LocalizacionActivos
             _CBTransitos.ModoVisualizacionCambiado += _ControlBusqueda_ModoVisualizacionTransitoCambiado;
 
             _CBTransitos.EscribirConfiguracion(_BuscadorTransitos);
+            _BuscadorTransitos.ModosVisualizacion[0].Evento_OnSeleccionModificada += FLog_Evento_OnSeleccionModificada;
 
             EliminarBtn.Enabled = false;
         }
@@ -228,8 +229,6 @@ namespace Modulo_LocalizacionActivos
             _CBActivos.ModoVisualizacionCambiado += _ControlBusqueda_ModoVisualizacionCambiado;
 
             _CBActivos.EscribirConfiguracion(_BuscadorActivos);
-
-            _BuscadorActivos.ModosVisualizacion[0].Evento_OnSeleccionModificada += FLog_Evento_OnSeleccionModificada;
 
         }
 
@@ -360,7 +359,7 @@ namespace Modulo_LocalizacionActivos
 
             B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_ComboBox("IDCategoria", Properties.Resources.Categoria, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual, typeof(ACT_Categoria), "ID", "Nombre"), Properties.Resources.Categoria));
             B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_ComboBox("IDTipo", Properties.Resources.TipoDeActivo, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual, typeof(ACT_Tipo), "ID", "Nombre"), Properties.Resources.TipoDeActivo));
-            B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_ComboBox("IDUsuario", Properties.Resources.Perfil, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual, typeof(ACT_Perfil), "ID", "Nombre"), Properties.Resources.PerfilAsociado));
+            B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_ComboBox("IDPerfil", Properties.Resources.Perfil, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual, typeof(ACT_Perfil), "ID", "Nombre"), Properties.Resources.PerfilAsociado));
             B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_RangoFecha("Fecha", Properties.Resources.Fecha, null, PGCampoBusqueda.TipoOperadorCampoBusqueda.Igual), Properties.Resources.Fecha));
             B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Descripcion", Properties.Resources.DescripcionActivo, ""), Properties.Resources.DescripcionDelActivo));
             B.CamposBusqueda.Add(PGCampoBusqueda.InsertarDescripcion(new PGCampoBusqueda_Cadena("Supervisor", Properties.Resources.Supervisor,""), Properties.Resources.SupervisorQueEntregaElActivoAlResponsable));
