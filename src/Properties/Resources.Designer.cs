@@ -372,7 +372,7 @@ namespace Modulo_LocalizacionActivos.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Alguna de las antenas seleccionadas no tiene asociado ninguna otra ruta alernativa.
+        ///   Looks up a localized string similar to Algunas de las antenas seleccionadas.
         /// </summary>
         internal static string AlgunasDeLasAntenasSeleccionadas {
             get {

@@ -1,6 +1,8 @@
 // Stand-in (sustituto) de PGNucleo.PGVentanaEntidad, PGIFormularioEntidad y PGEntidadBD: la ficha de una
 // entidad de la base de datos, con su propio BDDataContext, que la guarda ("_BGuardar") y la elimina ("_BEliminar").
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 
@@ -93,10 +95,11 @@ namespace PGNucleo
             Text = Entidad.NombreTipo + (EsNueva ? " (nuevo)" : string.IsNullOrEmpty(elemento) ? "" : ": " + elemento);
         }
 
-        /// <summary>Valida, lee los controles, valida la entidad y guarda su DataContext; devuelve si se guardó.</summary>
+        /// <summary>Valida los campos de sus GestorClase y el formulario, lee los controles, valida la entidad y
+        /// guarda su DataContext; devuelve si se guardó.</summary>
         public bool GuardarEntidad()
         {
-            if (Entidad == null || !Formulario.ValidarControles()) return false;
+            if (Entidad == null || !Gestores(this).All(g => g.ValidarCampos()) || !Formulario.ValidarControles()) return false;
             try
             {
                 Formulario.LeerDatosDeControles();
@@ -110,6 +113,13 @@ namespace PGNucleo
             }
             ActualizarVentana();
             return true;
+        }
+
+        private static IEnumerable<GestorClase> Gestores(Control padre)
+        {
+            foreach (Control c in padre.Controls)
+                foreach (GestorClase g in c is GestorClase ? new[] { (GestorClase)c } : Gestores(c))
+                    yield return g;
         }
 
         /// <summary>Pregunta y elimina la entidad guardada; si se elimina, cierra la ventana.</summary>
