@@ -77,10 +77,23 @@ namespace Modulo_LocalizacionActivos.Pruebas
                                   "tra_trabajador, tra_grupotrabajador, rec_recurso, pla_zona, pac_calendario, pgt_usuario RESTART IDENTITY CASCADE");
         }
 
+        /// <summary>Ejecuta SQL con los valores como parámetros {0}, {1}… (un valor nulo, NULL).</summary>
         public static void Sql(string sql, params object[] valores)
         {
-            using (var dc = new BDDataContext())
-                dc.ExecuteCommand(sql, valores);
+            using (var conexion = new BDDataContext().Connection)
+            {
+                conexion.Open();
+                var orden = conexion.CreateCommand();
+                orden.CommandText = string.Format(sql, valores.Select((v, i) => (object)("@p" + i)).ToArray());
+                for (int i = 0; i < valores.Length; i++)
+                {
+                    var parametro = orden.CreateParameter();
+                    parametro.ParameterName = "@p" + i;
+                    parametro.Value = valores[i] ?? DBNull.Value;
+                    orden.Parameters.Add(parametro);
+                }
+                orden.ExecuteNonQuery();
+            }
         }
     }
 }

@@ -22,12 +22,12 @@ namespace Modulo_LocalizacionActivos.Pruebas
         public PerfilAlmacenPruebas()
         {
             Bd.Vaciar();
-            Bd.Sql("INSERT INTO PAC_Calendario (ID, Nombre) VALUES ({0}, 'Calendario general'), ({1}, 'Turno de mañana'), ({2}, 'Turno de tarde')",
-                   General, Manana, Tarde);
-            Bd.Sql("INSERT INTO TRA_GrupoTrabajador (ID, Nombre) VALUES ({0}, 'Mozos'), ({1}, 'Conductores'), ({2}, 'Vigilantes')",
-                   Mozos, Conductores, Vigilantes);
-            Bd.Sql("INSERT INTO REC_Recurso (ID, Nombre, IDTipoRecurso) VALUES ({0}, 'Antena muelle', -32), ({1}, 'Antena taller', -32), " +
-                   "({2}, 'Antena oficinas', -32), ({3}, 'Carretilla', -5)", Muelle, Taller, Oficinas, Carretilla);
+            Bd.Sql("INSERT INTO PAC_Calendario (ID, Nombre) VALUES ({0}, {3}), ({1}, {4}), ({2}, {5})",
+                   General, Manana, Tarde, "Calendario general", "Turno de mañana", "Turno de tarde");
+            Bd.Sql("INSERT INTO TRA_GrupoTrabajador (ID, Nombre) VALUES ({0}, {3}), ({1}, {4}), ({2}, {5})",
+                   Mozos, Conductores, Vigilantes, "Mozos", "Conductores", "Vigilantes");
+            Bd.Sql("INSERT INTO REC_Recurso (ID, Nombre, IDTipoRecurso) VALUES ({0}, {4}, {8}), ({1}, {5}, {8}), ({2}, {6}, {8}), ({3}, {7}, {9})",
+                   Muelle, Taller, Oficinas, Carretilla, "Antena muelle", "Antena taller", "Antena oficinas", "Carretilla", -32, -5);
         }
 
         /// <summary>Un perfil guardado con sus antenas (IDRecurso, minutos, calendario, alarma) y sus grupos.</summary>

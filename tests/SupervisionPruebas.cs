@@ -42,15 +42,17 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 dc.SubmitChanges();
             }
             Bd.Sql("INSERT INTO PLA_Zona (Nombre) VALUES ({0}), ({1})", "Muelle", "Taller");
-            Bd.Sql("INSERT INTO REC_Recurso (Nombre, IDZona, IDTipoRecurso) VALUES ({0}, 1, -32), ({1}, 2, -32)", "Antena muelle", "Antena taller");
-            Bd.Sql("INSERT INTO TRA_Trabajador (IDUsuario) VALUES (2), (4)");
-            Bd.Sql("INSERT INTO ACT_Activo (Descripcion, IDTipo, IDPerfil, IDPadre, IDUsuario, Fecha) VALUES " +
-                   "({0}, 3, 1, NULL, 1, {3}), ({1}, 1, 1, 1, 1, {3}), (NULL, 4, 2, NULL, 3, {3}), ({2}, 2, 2, 3, 3, {3})",
-                   "Caja roja", "Taladro Bosch", "Llave fija", new DateTime(2024, 2, 1));
-            Bd.Sql("INSERT INTO ACT_Historico (IDActivo, IDTrabajador, IDUsuario, IDRecursoAntena, Fecha) VALUES " +
-                   "(1, 1, 1, 1, {0}), (2, 2, 3, 2, {1}), (4, NULL, 1, 1, {2}), (1, 2, 3, 2, {3})",
-                   new DateTime(2024, 3, 1, 10, 0, 0), new DateTime(2024, 3, 5, 10, 0, 0),
-                   new DateTime(2024, 3, 10, 10, 0, 0), new DateTime(2024, 3, 12, 10, 0, 0));
+            Bd.Sql("INSERT INTO REC_Recurso (Nombre, IDZona, IDTipoRecurso) VALUES ({0}, {2}, {4}), ({1}, {3}, {4})", "Antena muelle", "Antena taller", 1, 2, -32);
+            Bd.Sql("INSERT INTO TRA_Trabajador (IDUsuario) VALUES ({0}), ({1})", 2, 4);
+            var alta = new DateTime(2024, 2, 1);
+            foreach (object[] a in new[] { new object[] { "Caja roja", 3, 1, null, 1 }, new object[] { "Taladro Bosch", 1, 1, 1, 1 },
+                                           new object[] { null, 4, 2, null, 3 }, new object[] { "Llave fija", 2, 2, 3, 3 } })
+                Bd.Sql("INSERT INTO ACT_Activo (Descripcion, IDTipo, IDPerfil, IDPadre, IDUsuario, Fecha) VALUES ({0}, {1}, {2}, {3}, {4}, {5})",
+                       a[0], a[1], a[2], a[3], a[4], alta);
+            foreach (object[] h in new[] { new object[] { 1, 1, 1, 1, 1 }, new object[] { 2, 2, 3, 2, 5 },
+                                           new object[] { 4, null, 1, 1, 10 }, new object[] { 1, 2, 3, 2, 12 } })
+                Bd.Sql("INSERT INTO ACT_Historico (IDActivo, IDTrabajador, IDUsuario, IDRecursoAntena, Fecha) VALUES ({0}, {1}, {2}, {3}, {4})",
+                       h[0], h[1], h[2], h[3], new DateTime(2024, 3, (int)h[4], 10, 0, 0));
         }
 
         private static FLog Abrir(int categoria)
