@@ -381,7 +381,7 @@ namespace Modulo_LocalizacionActivos.Properties {
         }
         
         /// <summary>
-        ///   Looks up a localized string similar to Algunos de los usuarios seleccionados no están habilitados para placas TPVs.
+        ///   Looks up a localized string similar to Algunos de los usuarios seleccionados.
         /// </summary>
         internal static string AlgunosDeLosUsuariosSeleccionados {
             get {
