@@ -357,7 +357,6 @@ namespace PGNucleo
                 public override string ToString() { return Texto; }
             }
 
-            private IList _Lista;
             private int _Suspendido;
             private object _Ultimo;
 
@@ -389,7 +388,6 @@ namespace PGNucleo
 
             public void SetDataSource(IList list, string displayMember, string valueMember = null)
             {
-                _Lista = list;
                 DisplayMember = displayMember ?? "";
                 ValueMember = valueMember ?? "";
                 object elegido = Valor;

@@ -108,6 +108,21 @@ namespace PGNucleo
             base.OnLoad(e);
         }
 
+        /// <summary>Guarda; si falla, lo dice y devuelve false.</summary>
+        protected static bool GuardarAvisandoError(Action guardar)
+        {
+            try
+            {
+                guardar();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                PGMessageBox.Error("No se han podido guardar los datos:" + Environment.NewLine + ex.Message, "Error al guardar");
+                return false;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing) ToolTipVentana.Dispose();

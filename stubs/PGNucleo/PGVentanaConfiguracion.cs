@@ -46,17 +46,11 @@ namespace PGNucleo
         {
             PGIFormularioConfiguracion f = Formulario;
             if (f == null || !f.ValidarControles()) return false;
-            try
+            return GuardarAvisandoError(() =>
             {
                 f.LeerDatosDeControles();
                 f.Guardar();
-                return true;
-            }
-            catch (Exception ex)
-            {
-                PGMessageBox.Error("No se han podido guardar los datos:" + Environment.NewLine + ex.Message, "Error al guardar");
-                return false;
-            }
+            });
         }
     }
 }

@@ -100,17 +100,12 @@ namespace PGNucleo
         public bool GuardarEntidad()
         {
             if (Entidad == null || !Gestores(this).All(g => g.ValidarCampos()) || !Formulario.ValidarControles()) return false;
-            try
+            if (!GuardarAvisandoError(() =>
             {
                 Formulario.LeerDatosDeControles();
                 Entidad.Validar();
                 Entidad.DC.SubmitChanges();
-            }
-            catch (Exception ex)
-            {
-                PGMessageBox.Error("No se han podido guardar los datos:" + Environment.NewLine + ex.Message, "Error al guardar");
-                return false;
-            }
+            })) return false;
             ActualizarVentana();
             return true;
         }

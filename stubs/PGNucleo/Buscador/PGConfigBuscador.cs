@@ -40,21 +40,17 @@ namespace PGNucleo.Clases.Areas.PGBuscador
             {
                 DbConnection con = dc.Connection;
                 DbCommand cmd = con.CreateCommand();
-                Func<object, string> parametro = valor =>
+                Func<string, object, string> anadir = (nombre, valor) =>
                 {
                     DbParameter p = cmd.CreateParameter();
-                    p.ParameterName = "@p" + cmd.Parameters.Count;
+                    p.ParameterName = nombre;
                     p.Value = valor ?? DBNull.Value;
                     cmd.Parameters.Add(p);
-                    return p.ParameterName;
+                    return nombre;
                 };
+                Func<object, string> parametro = valor => anadir("@p" + cmd.Parameters.Count, valor);
                 foreach (KeyValuePair<string, object> par in Parametros)
-                {
-                    DbParameter p = cmd.CreateParameter();
-                    p.ParameterName = par.Key;
-                    p.Value = par.Value ?? DBNull.Value;
-                    cmd.Parameters.Add(p);
-                }
+                    anadir(par.Key, par.Value);
                 List<string> condiciones = BusquedaPorCamposActiva
                     ? CamposBusqueda.SelectMany(c => c.Condiciones(Nombre(c.Campo), parametro)).ToList()
                     : new List<string>();
