@@ -19,7 +19,7 @@ namespace Ejemplo
         }
     }
 
-    class FPrincipal : Form
+    public class FPrincipal : Form
     {
         public FPrincipal()
         {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BD;
 using PGNucleo;
+using PGNucleo.Controles;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -47,6 +48,35 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 rellenar((T)d.Dialogo.Control);
                 Pulsar(d, "_BAceptar");
             });
+        }
+
+        /// <summary>Cuando se abra el buscador: pone el criterio (si se da), busca, anota en listados los valores
+        /// de la columna, elige las filas con los valores elegidos y acepta.</summary>
+        public static void AlBuscar(string columna, List<string> listados, string[] elegidos, string campo = null, string criterio = null)
+        {
+            AlAbrirse<FBuscador>(f =>
+            {
+                if (campo != null)
+                    Buscar<PGControlBusqueda>(f, "_ControlBusqueda").GestorClase[campo].Valor = criterio;
+                Pulsar(f, "_BBuscar");
+                var grid = Buscar<DataGridView>(f, "_GridResultados");
+                grid.ClearSelection();
+                foreach (DataGridViewRow r in grid.Rows)
+                {
+                    listados?.Add((string)r.Cells[columna].Value);
+                    r.Selected = elegidos.Contains((string)r.Cells[columna].Value);
+                }
+                Pulsar(f, "_BAceptar");
+            });
+        }
+
+        /// <summary>Muestra la ventana del programa en la categoría dada.</summary>
+        public static T Mostrar<T>(T ventana, int categoria) where T : PGVentana
+        {
+            ventana.Show();
+            ventana.MostrarCategoria(categoria);
+            Procesar();
+            return ventana;
         }
 
         public static T Buscar<T>(Control raiz, string nombre) where T : Control

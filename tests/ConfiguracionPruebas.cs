@@ -49,11 +49,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 };
                 _Vigia.Start();
             }
-            var ventana = new FConfiguracion();
-            ventana.Show();
-            ventana.MostrarCategoria(categoria);
-            Ui.Procesar();
-            return ventana;
+            return Ui.Mostrar(new FConfiguracion(), categoria);
         }
 
         // 1. Grupos
@@ -280,7 +276,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
             var textos = new List<string>();
             using (var ventana = Abrir(3))
             {
-                ElegirUsuarios(ofrecidos, "csanchez");
+                Ui.AlBuscar("Login", ofrecidos, new[] { "csanchez" });
                 Pulsar(ventana, "_PGSupervisores", "_BNuevo");
                 Eliminar(ventana, "_PGSupervisores", "_GridSupervisores", "Col_Login", "admin", textos);
                 Eliminar(ventana, "_PGSupervisores", "_GridSupervisores", "Col_Login", "lmartinez", textos);
@@ -304,7 +300,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
             var textos = new List<string>();
             using (var ventana = Abrir(3))
             {
-                ElegirUsuarios(null, logins.Split(' '));
+                Ui.AlBuscar("Login", null, logins.Split(' '));
                 Ui.Contestar(true, textos);
                 Pulsar(ventana, "_PGSupervisores", "_BNuevo");
                 Ui.Pulsar(ventana, "_BGuardar");
@@ -500,23 +496,6 @@ namespace Modulo_LocalizacionActivos.Pruebas
         {
             using (var dc = new BDDataContext())
                 return new[] { dc.ACT_Categorias.Count(), dc.ACT_Almacens.Count(), dc.ACT_PantallaTactils.Count() };
-        }
-
-        /// <summary>En la próxima búsqueda de usuarios, anota los logins ofrecidos y acepta los dados.</summary>
-        private static void ElegirUsuarios(List<string> ofrecidos, params string[] logins)
-        {
-            Ui.AlAbrirse<FBuscador>(f =>
-            {
-                Ui.Pulsar(f, "_BBuscar");
-                var grid = Ui.Buscar<DataGridView>(f, "_GridResultados");
-                grid.ClearSelection();
-                foreach (DataGridViewRow r in grid.Rows)
-                {
-                    ofrecidos?.Add((string)r.Cells["Login"].Value);
-                    r.Selected = logins.Contains((string)r.Cells["Login"].Value);
-                }
-                Ui.Pulsar(f, "_BAceptar");
-            });
         }
 
         private static void Pulsar(Form ventana, string panel, string boton)

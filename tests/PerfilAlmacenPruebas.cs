@@ -56,28 +56,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
         {
             var ventana = new FPerfilAlmacen();
             ventana.CargarEntidad(id);
-            ventana.Show();
-            ventana.MostrarCategoria(categoria);
-            Ui.Procesar();
-            return ventana;
-        }
-
-        /// <summary>Cuando se abra el buscador: escribe el criterio, busca, elige las filas de esos nombres y acepta.</summary>
-        private static void AlBuscar(string campo, string criterio, List<string> listados, params string[] elegidos)
-        {
-            Ui.AlAbrirse<FBuscador>(f =>
-            {
-                Ui.Buscar<PGControlBusqueda>(f, "_ControlBusqueda").GestorClase[campo].Valor = criterio;
-                Ui.Pulsar(f, "_BBuscar");
-                var grid = Ui.Buscar<DataGridView>(f, "_GridResultados");
-                grid.ClearSelection();
-                foreach (DataGridViewRow r in grid.Rows)
-                {
-                    listados?.Add((string)r.Cells["Nombre"].Value);
-                    r.Selected = elegidos.Contains((string)r.Cells["Nombre"].Value);
-                }
-                Ui.Pulsar(f, "_BAceptar");
-            });
+            return Ui.Mostrar(ventana, categoria);
         }
 
         private static GestorClase Gestor(FPerfilAlmacen v) { return Ui.Buscar<GestorClase>(v, "_GCPerfil"); }
@@ -108,10 +87,12 @@ namespace Modulo_LocalizacionActivos.Pruebas
             CrearPerfil("Perfil de oficina", "Equipos", new[] { Conductores });
             CrearPerfil("Almacén frío", "Sin antenas", new int[0]);
 
-            // Como el programa (FPrincipal.AbrirPerfil): la entidad de ClaseEntidad da el buscador; la fila elegida, la ficha.
+            // El programa (FPrincipal.AbrirPerfil): la entidad de ClaseEntidad da el buscador; la fila elegida, la ficha.
             var listados = new List<string>();
-            AlBuscar("Nombre", "perfil", listados, "Perfil de taller");
-            FPerfilAlmacen ventana = FPrincipalAbrirPerfil();
+            Ui.AlBuscar("Nombre", listados, new[] { "Perfil de taller" }, "Nombre", "perfil");
+            FPerfilAlmacen ventana = Ejemplo.FPrincipal.AbrirPerfil();
+            Assert.NotNull(ventana);
+            Ui.Procesar();
             using (ventana)
             {
                 Assert.Equal(new[] { "Perfil de oficina", "Perfil de taller" }, listados);
@@ -206,7 +187,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
             {
                 // Busca las antenas (solo las de tipo -32) y elige una que ya estaba y otra nueva.
                 var listadas = new List<string>();
-                AlBuscar("Nombre", "", listadas, "Antena taller", "Antena oficinas");
+                Ui.AlBuscar("Nombre", listadas, new[] { "Antena taller", "Antena oficinas" });
                 Ui.Contestar(true, mensajes);
                 Ui.Pulsar(Lectores(ventana), "_BNuevo");
                 Assert.Equal(new[] { "Antena muelle", "Antena oficinas", "Antena taller" }, listadas);
@@ -291,7 +272,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
             var mensajes = new List<string>();
             using (FPerfilAlmacen ventana = Abrir(id, 1))
             {
-                AlBuscar("Nombre", "", null, elegidas);
+                Ui.AlBuscar("Nombre", null, elegidas);
                 Ui.Contestar(true, mensajes);
                 Ui.Pulsar(Lectores(ventana), "_BNuevo");
                 Assert.Equal(quedan, Antenas(ventana).Rows.Count);
@@ -324,20 +305,6 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 Assert.All(vinculos, x => Assert.Equal(id, x.IDPerfil));
                 Assert.Equal(idVigilantes, vinculos[1].ID);
             }
-        }
-
-        /// <summary>Lo que hace FPrincipal.AbrirPerfil del ejemplo (su clase no es pública).</summary>
-        private static FPerfilAlmacen FPrincipalAbrirPerfil()
-        {
-            var ventana = new FPerfilAlmacen();
-            var entidad = (PGEntidadBD)Activator.CreateInstance(ventana.ClaseEntidad, true);
-            entidad.DC = new BDDataContext();
-            List<DataRow> filas = PGBuscador.BuscarDataRowsModal(entidad.ConfiguracionBuscador);
-            Assert.Single(filas);
-            ventana.CargarEntidad((int)filas[0]["ID"]);
-            ventana.Show();
-            Ui.Procesar();
-            return ventana;
         }
 
         /// <summary>Elige un calendario en el desplegable del perfil, por su nombre.</summary>

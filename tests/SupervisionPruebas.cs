@@ -57,11 +57,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
 
         private static FLog Abrir(int categoria)
         {
-            var ventana = new FLog();
-            ventana.Show();
-            ventana.MostrarCategoria(categoria);
-            Ui.Procesar();
-            return ventana;
+            return Ui.Mostrar(new FLog(), categoria);
         }
 
         [Fact]
