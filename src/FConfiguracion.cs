@@ -111,7 +111,7 @@ namespace Modulo_LocalizacionActivos
 		/// </summary>
 		public void LeerDatosDeControles()
 		{
-			_ControlTipos.LeerDatosDeBD();
+			_ControlTipos.LeerDatosDeControles();
 		}
 
 		/// <summary>
@@ -702,9 +702,9 @@ namespace Modulo_LocalizacionActivos
 				return;
 			}
 
-			// Single throws when there is no match, so the null check below only matters if Single
-			// returns null.
-			ACT_Usuario user = _DC.ACT_Usuarios.Single(x => x.IdUsuario == usuario.ID);
+			// A supervisor added in this window is still a pending insert, not in the database.
+			ACT_Usuario user = _DC.GetChangeSet().Inserts.OfType<ACT_Usuario>().SingleOrDefault(x => x.IdUsuario == usuario.ID)
+				?? _DC.ACT_Usuarios.Single(x => x.IdUsuario == usuario.ID);
 			if (user == null)
 				return;
 

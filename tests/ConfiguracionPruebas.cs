@@ -289,6 +289,24 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 Assert.Equal(new[] { -1, 1, 3 }, dc.ACT_Usuarios.Select(u => u.IdUsuario).OrderBy(i => i));
         }
 
+        [Fact]
+        public void SupervisorAnadidoSeQuitaAntesDeGuardar()
+        {
+            SembrarUsuarios();
+            var textos = new List<string>();
+            using (var ventana = Abrir(3))
+            {
+                Ui.AlBuscar("Login", null, new[] { "csanchez" });
+                Pulsar(ventana, "_PGSupervisores", "_BNuevo");
+                Eliminar(ventana, "_PGSupervisores", "_GridSupervisores", "Col_Login", "csanchez", textos);
+                Assert.Equal(new[] { "admin", "agarcia", "lmartinez" }, Columna(ventana, "_GridSupervisores", "Col_Login").OrderBy(l => l));
+                Ui.Pulsar(ventana, "_BGuardar");
+            }
+            Assert.Equal(new[] { R.EstaSeguroDeQuererDeshabilitarComoSupervisorElUsuarioSeleccionado }, textos);
+            using (var dc = new BDDataContext())
+                Assert.Equal(new[] { -1, 1, 2 }, dc.ACT_Usuarios.Select(u => u.IdUsuario).OrderBy(i => i));
+        }
+
         [Theory]
         [InlineData("agarcia", "ElUsuarioSeleccionado", "YaExistiaEnLaListaYNoSeHaAnadido")]
         [InlineData("agarcia lmartinez", "LosUsuariosSeleccionados", "YaExistianEnLaListaYNoSeHanAnadido")]

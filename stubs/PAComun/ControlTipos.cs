@@ -15,6 +15,8 @@ namespace PAComun
         public void GuardarDatosEnBD() { }
         // No hay controles a los que llevar datos: no se lee nada.
         public void LeerDatosDeBD() { }
+        // No hay controles de los que leer.
+        public void LeerDatosDeControles() { }
         // No hay controles en los que escribir.
         public void EscribirDatosEnControles() { }
     }
