@@ -160,7 +160,10 @@ namespace Modulo_LocalizacionActivos
                 _ResultadosTransitos = _BuscadorTransitos.Buscar();
                     
              }
-             catch {}
+             catch (Exception ex)
+             {
+                    PGMessageBox.Error(ex.Message); return;
+             }
              finally
              {
                     Cursor = Cursors.Default;
@@ -256,7 +259,10 @@ namespace Modulo_LocalizacionActivos
                 _ResultadosActivos = _BuscadorActivos.Buscar();
                
             }
-            catch { }
+            catch (Exception ex)
+            {
+                PGMessageBox.Error(ex.Message); return;
+            }
             finally
             {
                 Cursor = Cursors.Default;

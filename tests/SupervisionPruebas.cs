@@ -185,6 +185,28 @@ namespace Modulo_LocalizacionActivos.Pruebas
             }
         }
 
+        // Una búsqueda que falla en la base de datos (aquí, sin la tabla ACT_Historico) dice el error y no muestra resultados.
+        [Theory]
+        [InlineData(Transitos, "_BBuscarTransitos", "_HGTransitos")]
+        [InlineData(Activos, "_BBuscarActivos", "_HGActivos")]
+        public void BusquedaQueFallaDiceElError(int categoria, string boton, string cabecera)
+        {
+            var textos = new List<string>();
+            using (FLog ventana = Abrir(categoria))
+            {
+                Bd.Sql("ALTER TABLE act_historico RENAME TO act_historico_fuera");
+                try
+                {
+                    Ui.Contestar(true, textos);
+                    Ui.Pulsar(ventana, boton);
+                }
+                finally { Bd.Sql("ALTER TABLE act_historico_fuera RENAME TO act_historico"); }
+                Assert.Empty(Rejilla(ventana, cabecera).Rows.Cast<DataGridViewRow>());
+                Assert.DoesNotContain("Resultados", Ui.Buscar<KryptonHeaderGroup>(ventana, cabecera).ValuesPrimary.Description ?? "");
+            }
+            Assert.Contains("act_historico", Assert.Single(textos));
+        }
+
         // Eliminar sigue a la selección de la rejilla de tránsitos, y el modo informe lo desactiva.
         [Fact]
         public void EliminarSeActivaConLaSeleccionDeTransitos()
