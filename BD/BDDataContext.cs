@@ -32,6 +32,7 @@ namespace BD
 		public Table<ACT_Historico> ACT_Historicos { get { return GetTable<ACT_Historico>(); } }
 		public Table<ACT_PantallaTactil> ACT_PantallaTactils { get { return GetTable<ACT_PantallaTactil>(); } }
 		public Table<ACT_Perfil_Recurso> ACT_Perfil_Recursos { get { return GetTable<ACT_Perfil_Recurso>(); } }
+		public Table<ACT_Perfil_GrupoTrabajadore> ACT_Perfil_GrupoTrabajadores { get { return GetTable<ACT_Perfil_GrupoTrabajadore>(); } }
 		public Table<ACT_Perfil> ACT_Perfils { get { return GetTable<ACT_Perfil>(); } }
 		public Table<ACT_Tipo> ACT_Tipos { get { return GetTable<ACT_Tipo>(); } }
 		public Table<ACT_Usuario> ACT_Usuarios { get { return GetTable<ACT_Usuario>(); } }

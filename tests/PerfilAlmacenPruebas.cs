@@ -195,6 +195,9 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 DataGridViewRow nueva = Fila(ventana, Oficinas);
                 Assert.Equal(0, nueva.Cells["_GridAntenas_Tipo"].Value);
                 Assert.Equal(General, nueva.Cells["_GridAntenas_Calendario"].Value);
+                // Se editan los minutos, el calendario y la alarma; el ID y el nombre, no.
+                Assert.Equal(new[] { true, true, false, false, false }, new[] { "_GridAntenas_IDZona", "_GridAntenas_Zona", "_GridAntenas_Tipo",
+                    "_GridAntenas_Calendario", "_GridAntenas_Alarma" }.Select(c => nueva.Cells[c].ReadOnly));
 
                 nueva.Cells["_GridAntenas_Tipo"].Value = "20";
                 nueva.Cells["_GridAntenas_Calendario"].Value = Tarde;
@@ -249,6 +252,7 @@ namespace Modulo_LocalizacionActivos.Pruebas
         [InlineData("1,234.5", 1)]
         [InlineData("7 min", 7)]
         [InlineData("", null)]
+        [InlineData(",5", null)]
         public void MinutosDeAntenaSeGuardanSinDecimales(string escrito, int? guardado)
         {
             int id = CrearPerfil("Perfil", null, new int[0], Antena(Muelle, 99));
@@ -305,6 +309,23 @@ namespace Modulo_LocalizacionActivos.Pruebas
                 Assert.All(vinculos, x => Assert.Equal(id, x.IDPerfil));
                 Assert.Equal(idVigilantes, vinculos[1].ID);
             }
+        }
+
+        [Fact]
+        public void GruposSiguenASusMarcasTrasActualizar()
+        {
+            int id = CrearPerfil("Perfil", null, new[] { Mozos, Vigilantes });
+            using (FPerfilAlmacen ventana = Abrir(id))
+            {
+                Bd.Sql("INSERT INTO TRA_GrupoTrabajador (ID, Nombre) VALUES ({0}, {1})", 4, "Almacenistas");
+                ventana.Actualizar();
+                Assert.Equal(new[] { "Almacenistas", "Conductores", "Mozos", "Vigilantes" }, Grupos(ventana).Items.Cast<string>());
+                Assert.Equal(new[] { "Mozos", "Vigilantes" }, Marcados(ventana));
+                Marcar(ventana, "Almacenistas", true);
+                Assert.True(ventana.GuardarEntidad());
+            }
+            using (var dc = new BDDataContext())
+                Assert.Equal(new[] { Mozos, Vigilantes, 4 }, dc.GetTable<ACT_Perfil_GrupoTrabajadore>().Select(x => x.IDGrupoTrabajador).OrderBy(x => x));
         }
 
         /// <summary>Elige un calendario en el desplegable del perfil, por su nombre.</summary>

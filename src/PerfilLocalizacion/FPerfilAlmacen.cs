@@ -104,16 +104,19 @@ namespace Modulo_LocalizacionActivos.PerfilLocalizacion
             {
                 CrearNuevaRowAntena(z);
             }
-            // The designer makes the grid and its columns read-only, so editing is switched on
-            // here only after the data is loaded. Name and ID stay read-only.
+            // The designer makes the grid read-only (the ReadOnly it gives the columns does not
+            // count while the grid is), so editing is switched on here only after the data is
+            // loaded, column by column. Name and ID stay read-only.
             _GridAntenas.ReadOnly = false;
+            _GridAntenas_IDZona.ReadOnly = true;
             _GridAntenas_Zona.ReadOnly = true;
             _GridAntenas_Tipo.ReadOnly = false;
             _GridAntenas_Calendario.ReadOnly = false;
+            _GridAntenas_Alarma.ReadOnly = false;
 
             // Relies on _LBAcompañantes having one item per group in the same order as _Grupos, as
-            // filled in the Load handler. If the list is reloaded without refilling the items, the
-            // indexes drift.
+            // filled in the Load handler and in Actualizar. If the list is reloaded without refilling
+            // the items, the indexes drift.
             for (int index = 0; index < _Grupos.Count; index++)
             {
                 TRA_GrupoTrabajador g = _Grupos[index];
@@ -149,16 +152,12 @@ namespace Modulo_LocalizacionActivos.PerfilLocalizacion
                     z.AlarmaFueraCalendario = (bool?)row.Cells[_GridAntenas_Alarma.Name].Value;
                     string rewrite = "" + row.Cells[_GridAntenas_Tipo.Name].Value;
                     // Strips everything but digits, the two decimal separators, spaces and minus.
-                    // Spaces and a minus left in a bad place still reach int.Parse and make it
-                    // throw.
                     Regex rgx = new Regex("[^0-9., -]");
                     rewrite = rgx.Replace(rewrite, "");
                     int commaPos = rewrite.IndexOf(',');
                     int pointPos = rewrite.IndexOf('.');
                     // Keeps only the part before the first separator, so fractions are dropped
                     // rather than rounded: "12,5" and "12.5" both give 12, and "1.234,5" gives 1.
-                    // A separator at position 0 is not cut, so ",5" stays as is and int.Parse
-                    // throws.
                     if (commaPos > 0)
                     {
                         rewrite = rewrite.Substring(0, commaPos);
@@ -170,11 +169,12 @@ namespace Modulo_LocalizacionActivos.PerfilLocalizacion
                             rewrite = rewrite.Substring(0, pointPos);
                         }
                     }
-                    // An empty cell, or one with no allowed characters, stores null minutes
-                    // instead of zero.
-                    if (!string.IsNullOrEmpty(rewrite))
+                    // An empty cell, or one whose text is not a whole number (such as ",5", "1 2"
+                    // or "12-"), stores null minutes instead of zero.
+                    int minutos;
+                    if (int.TryParse(rewrite, out minutos))
                     {
-                        z.NumMinutos = int.Parse(rewrite);
+                        z.NumMinutos = minutos;
                     }
                     else
                     {
@@ -202,6 +202,7 @@ namespace Modulo_LocalizacionActivos.PerfilLocalizacion
                 {
                     //Esta sin checkar y estaba, hay que quitarlo
                     MiEntidad._PerfilBD.ACT_Perfil_GrupoTrabajadores.Remove(gr);
+                    MiEntidad.DC.ACT_Perfil_GrupoTrabajadores.DeleteOnSubmit(gr);
                 }
             }
         }
@@ -216,6 +217,11 @@ namespace Modulo_LocalizacionActivos.PerfilLocalizacion
         {
             base.Actualizar();
             ActualizarTablas();
+            // The groups were read again, so the checklist is refilled and checked to match them.
+            _LBAcompañantes.Items.Clear();
+            foreach (TRA_GrupoTrabajador g in _Grupos)
+                _LBAcompañantes.Items.Add(g.Nombre);
+            EscribirDatosEnControles();
         }
 
         //*******************************************
